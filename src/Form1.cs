@@ -10,8 +10,6 @@ namespace reitaisai6map
     using System.Text;
     using System.Web;
 
-    public delegate void SelectCircleDelegate(circle c);
-
     public partial class Form1 : Form
     {
         public Form1()
