@@ -304,6 +304,7 @@ namespace reitaisai6map
             this.mnu_color8.Size = new System.Drawing.Size(125, 22);
             this.mnu_color8.Tag = "8";
             this.mnu_color8.Text = "色8でマーク";
+            this.mnu_color8.Click += new System.EventHandler(this.menu_Color_Click);
             // 
             // splitContainer1
             // 
