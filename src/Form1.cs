@@ -971,6 +971,7 @@ namespace reitaisai6map
                     // Column 0 holds 0..9. Zero means unmarked and maps to Transparent; n maps to
                     // circle_colors[n-1].
                     itm.SubItems[0].BackColor = (color == 0) ? Color.Transparent : this.circle_colors[color - 1];
+                    ((circle)itm.Tag).setColor(itm.SubItems[0].BackColor, color);
                 }
                 this.lsvCircleList_All.EndUpdate();
             }
