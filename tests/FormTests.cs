@@ -389,6 +389,7 @@ namespace reitaisai6map.Tests
             Assert.True(searched == null
                 || HttpUtility.UrlDecode(searched.Substring(searched.IndexOf('=') + 1), Encoding.UTF8) == "\"あ01a会\" \"あ01a作\"", searched);
 
+            int count = Lines(log);
             this.fx.Run(() =>
             {
                 this.fx.Select("あ02a");
@@ -396,7 +397,12 @@ namespace reitaisai6map.Tests
                 this.fx.Call("btnDoOpenURI_Click", null, EventArgs.Empty);
             });
             Thread.Sleep(1000);
-            Assert.False(File.Exists(log) && File.ReadAllLines(log).Length > (opened == null ? 0 : 1) + (searched == null ? 0 : 1));
+            Assert.Equal(count, Lines(log));
+        }
+
+        private static int Lines(string log)
+        {
+            return File.Exists(log) ? File.ReadAllLines(log).Length : 0;
         }
 
         /// <summary>
@@ -406,7 +412,7 @@ namespace reitaisai6map.Tests
         /// </summary>
         private string Open(string button, string log)
         {
-            int before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+            int before = Lines(log);
             try
             {
                 this.fx.Run(() => this.fx.Get<Button>(button).PerformClick());
@@ -415,7 +421,7 @@ namespace reitaisai6map.Tests
             {
                 return null;
             }
-            for (int i = 0; i < 100 && !(File.Exists(log) && File.ReadAllLines(log).Length > before); i++)
+            for (int i = 0; i < 100 && Lines(log) <= before; i++)
             {
                 Thread.Sleep(100);
             }
