@@ -86,9 +86,9 @@ namespace reitaisai6map
             this.ui_bmp = new Bitmap(bg_width, bg_height);
 
             this.bg_img = Image.FromFile("bg.gif");
-            // The PictureBox size at load time is the 100% size. Zoom, painting and scroll maths
+            // The map bitmap's size is the 100% size. Zoom, painting and scroll maths
             // all multiply this stored size rather than the current one.
-            this.pb_initSize = this.pbMain.Size;
+            this.pb_initSize = this.map_bmp.Size;
 
             this.zoombox_setup();
 

@@ -152,10 +152,18 @@ namespace reitaisai6map.Tests
             CallOn(this.Get<ListView>("lsvCircleList_All"), "OnKeyPress", new KeyPressEventArgs((char)('0' + color)));
         }
 
-        /// <summary>Where a booth's centre is drawn on the map at 100%.</summary>
+        /// <summary>Where a booth's centre lies on the map bitmap.</summary>
         public Point Spot(string space)
         {
             return this.Get<circleContainer>("cc").getCircle(space).CenterPos(this.Get<Point>("bias"));
+        }
+
+        /// <summary>Where pbMain paints a booth's centre at its current size: the pointer's spot.</summary>
+        public Point OnScreen(string space)
+        {
+            Point p = this.Spot(space);
+            double scale = (double)this.Get<PictureBox>("pbMain").Width / this.Get<Bitmap>("map_bmp").Width;
+            return new Point((int)(p.X * scale), (int)(p.Y * scale));
         }
 
         /// <summary>Paints pbMain as Windows would and returns a copy of the map it drew.</summary>

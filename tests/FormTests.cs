@@ -69,7 +69,7 @@ namespace reitaisai6map.Tests
             this.fx.Run(() =>
             {
                 PictureBox pb = this.fx.Get<PictureBox>("pbMain");
-                Point p = this.fx.Spot("い03b");
+                Point p = this.fx.OnScreen("い03b");
                 AppFixture.CallOn(pb, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, p.X, p.Y, 0));
                 Assert.Equal("い03b", this.fx.Get<ToolStripStatusLabel>("tslCircleSPC").Text);
                 Assert.Equal("い03b会", this.fx.Get<ToolStripStatusLabel>("tslCircleName").Text);
@@ -88,7 +88,7 @@ namespace reitaisai6map.Tests
             {
                 PictureBox pb = this.fx.Get<PictureBox>("pbMain");
                 ListView all = this.fx.Get<ListView>("lsvCircleList_All");
-                Point p = this.fx.Spot("え10a");
+                Point p = this.fx.OnScreen("え10a");
                 AppFixture.CallOn(pb, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
                 Assert.Equal("え10a", all.SelectedItems[0].SubItems[1].Text);
                 Assert.Equal("え10a", this.fx.Get<TextBox>("txtCirclePos").Text);
@@ -181,8 +181,8 @@ namespace reitaisai6map.Tests
                 this.fx.Get<ToolStripComboBox>("tscbZoom").SelectedIndex = 4;
                 Assert.Equal(new Size(init.Width * 2, init.Height * 2), pb.Size);
 
-                Point p = this.fx.Spot("さ10b");
-                AppFixture.CallOn(pb, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, p.X * 2, p.Y * 2, 0));
+                Point p = this.fx.OnScreen("さ10b");
+                AppFixture.CallOn(pb, "OnClick", new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
                 Assert.Equal("さ10b", this.fx.Get<TextBox>("txtCirclePos").Text);
 
                 ScrollableControl panel = this.fx.Get<SplitContainer>("splitContainer1").Panel1;
