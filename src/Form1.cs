@@ -659,7 +659,7 @@ namespace reitaisai6map
             {
                 return;
             }
-            System.Diagnostics.Process.Start(u.AbsoluteUri);
+            this.openWithSystem(u.AbsoluteUri);
         }
 
         private void btnDoGoogleSearch_Click(object sender, EventArgs e)
@@ -669,7 +669,18 @@ namespace reitaisai6map
             string searchWord = string.Format("\"{0}\" \"{1}\"", this.txtCircleName.Text, this.txtPenName.Text);
             string goalWord = HttpUtility.UrlEncode(searchWord, System.Text.Encoding.UTF8);
             string targetUri = this.google_baseuri + goalWord;
-            System.Diagnostics.Process.Start(targetUri);
+            this.openWithSystem(targetUri);
+        }
+
+        private void openWithSystem(string url)
+        {
+            // Mono on Linux does not run the desktop's opener for a bare URL; xdg-open does.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+                return;
+            }
+            System.Diagnostics.Process.Start(url);
         }
 
         private void DrawListsToMap(Graphics g)

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -382,12 +381,10 @@ namespace reitaisai6map.Tests
                 this.fx.Get<Button>("btnDoCopyURL").PerformClick();
                 Assert.Equal("http://c0.example/", Clipboard.GetText());
             });
-            string opened = this.Open("btnDoOpenURI", log);
-            Assert.True(opened == null || opened == "http://c0.example/", opened);
+            Assert.Equal("http://c0.example/", this.Open("btnDoOpenURI", log));
             string searched = this.Open("btnDoGoogleSearch", log);
-            Assert.True(searched == null || searched.StartsWith("http://www.google.co.jp/search?q="), searched);
-            Assert.True(searched == null
-                || HttpUtility.UrlDecode(searched.Substring(searched.IndexOf('=') + 1), Encoding.UTF8) == "\"あ01a会\" \"あ01a作\"", searched);
+            Assert.StartsWith("http://www.google.co.jp/search?q=", searched);
+            Assert.Equal("\"あ01a会\" \"あ01a作\"", HttpUtility.UrlDecode(searched.Substring(searched.IndexOf('=') + 1), Encoding.UTF8));
 
             int count = Lines(log);
             this.fx.Run(() =>
@@ -405,22 +402,11 @@ namespace reitaisai6map.Tests
             return File.Exists(log) ? File.ReadAllLines(log).Length : 0;
         }
 
-        /// <summary>
-        /// Presses a button that hands a URL to the system and returns what the opener was given.
-        /// Debian's Mono 6.8 finds xdg-open but never runs it: there the hand-off ends in
-        /// Win32Exception, and null is returned.
-        /// </summary>
+        /// <summary>Presses a button that hands a URL to the system and returns what the opener was given.</summary>
         private string Open(string button, string log)
         {
             int before = Lines(log);
-            try
-            {
-                this.fx.Run(() => this.fx.Get<Button>(button).PerformClick());
-            }
-            catch (Win32Exception)
-            {
-                return null;
-            }
+            this.fx.Run(() => this.fx.Get<Button>(button).PerformClick());
             for (int i = 0; i < 100 && Lines(log) <= before; i++)
             {
                 Thread.Sleep(100);
