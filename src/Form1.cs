@@ -726,7 +726,9 @@ namespace reitaisai6map
                     Point tgtCenter = this.cc.getCircle(space).CenterPos(this.bias);
                     Pen p = new Pen(tgt);
                     g.DrawLine(p, x, y + this.maplist_eachHeight / 2, tgtCenter.X, tgtCenter.Y);
+                    p.Dispose();
                 }
+                brush.Dispose();
 
 
                 y += this.maplist_eachHeight;
@@ -780,6 +782,7 @@ namespace reitaisai6map
                     {
                         Pen p = new Pen(tgt);
                         g.DrawLine(p, posR.Location.X + maplist_LR_width, posR.Location.Y+ (maplist_LR_eachHeight/2), christBmpPos.X, christBmpPos.Y);
+                        p.Dispose();
                     }
                     posR.Y += maplist_LR_eachHeight;
                     posR.Width += maplist_LR_offset_spc;
@@ -805,6 +808,7 @@ namespace reitaisai6map
                     {
                         Pen p = new Pen(tgt);
                         g.DrawLine(p, posR.Location.X - maplist_LR_offset_spc, posR.Location.Y+(maplist_LR_eachHeight/2), christBmpPos.X, christBmpPos.Y);
+                        p.Dispose();
                     }
                     posR.Y += 15;
                     posR.X -= maplist_LR_offset_spc;
@@ -816,6 +820,8 @@ namespace reitaisai6map
                     r_num++;
 
                 }
+                brush.Dispose();
+                st.Dispose();
             }
             {
                 // Outer frames are sized from the final counts, so they are drawn after the loop.
@@ -945,7 +951,14 @@ namespace reitaisai6map
             this.lsvCircleList.Items.Clear();
             this.lsvCircleList_All.Items.Clear();
             this.tscbZoom.SelectedIndex = 2;
-            // Clears both lists and calls OnLoad again to rebuild them.
+            this.Text = this.init_caption;
+            this.map_bmp.Dispose();
+            this.ui_bmp.Dispose();
+            this.bg_img.Dispose();
+            this.pen_selected.Dispose();
+            this.pen_maplist_outer.Dispose();
+            // Clears both lists, the caption and the map's bitmaps, pens and image, and calls
+            // OnLoad again to rebuild them.
             this.OnLoad(null);
         }
 

@@ -86,11 +86,15 @@ namespace reitaisai6map
         }
 
         /// <summary>
-        /// A new brush is created for every call, so recolouring replaces the previous brush.
+        /// A new brush is created for every call; recolouring disposes the previous brush.
         /// </summary>
         public void setColor(Color color, int colornum)
         {
             color_num = colornum;
+            if (_brush != null)
+            {
+                _brush.Dispose();
+            }
             _brush = new SolidBrush(color);
         }
 

@@ -258,9 +258,8 @@ namespace reitaisai6map
             {
                 return circle.NULLCircle;
             }
-            // GetUpperBound returns the last valid index, so this test also rejects the last
-            // column and row.
-            if (x >= max_x || y >= max_y)
+            // GetUpperBound returns the last valid index, so only points past it are rejected.
+            if (x > max_x || y > max_y)
             {
                 return circle.NULLCircle;
             }

@@ -37,12 +37,12 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void CircleFromPosFindsHalvesAndRefusesOutsideAndLastColumn()
+        public void CircleFromPosFindsHalvesUpToLastColumnAndRefusesOutside()
         {
             circleContainer cc = Load("# one unit against the right edge", Line);
             Assert.Equal("あ01a", cc.getCircleFromPos(1640, 105).Space);
-            Assert.Equal("あ01b", cc.getCircleFromPos(1652, 105).Space);
-            Assert.Same(circle.NULLCircle, cc.getCircleFromPos(1653, 105));
+            Assert.Equal("あ01b", cc.getCircleFromPos(1653, 105).Space);
+            Assert.Same(circle.NULLCircle, cc.getCircleFromPos(1654, 105));
             Assert.Same(circle.NULLCircle, cc.getCircleFromPos(-1, 105));
             Assert.Same(circle.NULLCircle, cc.getCircleFromPos(1640, 5000));
             Assert.Same(circle.NULLCircle, cc.getCircleFromPos(500, 500));
