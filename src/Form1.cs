@@ -810,7 +810,7 @@ namespace reitaisai6map
                         g.DrawLine(p, posR.Location.X - maplist_LR_offset_spc, posR.Location.Y+(maplist_LR_eachHeight/2), christBmpPos.X, christBmpPos.Y);
                         p.Dispose();
                     }
-                    posR.Y += 15;
+                    posR.Y += maplist_LR_eachHeight;
                     posR.X -= maplist_LR_offset_spc;
                     g.DrawString(name, this.font_maplist, this.brush_maplist, posR);
                     if (r_num != 0)

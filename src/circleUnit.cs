@@ -39,9 +39,9 @@ namespace reitaisai6map
         private string _space = "";
         public const int SP_len_narrow_per_circle = 8;
         public const int SP_len_broad_per_circle = 15;
-        private static Size Size_at_Horizontal = new Size(15, 8);
-        private static Size Size_at_Vertical = new Size(8, 15);
-        private static Size UnitSize = new Size(15, 15);
+        private static Size Size_at_Horizontal = new Size(SP_len_broad_per_circle, SP_len_narrow_per_circle);
+        private static Size Size_at_Vertical = new Size(SP_len_narrow_per_circle, SP_len_broad_per_circle);
+        private static Size UnitSize = new Size(SP_len_broad_per_circle, SP_len_broad_per_circle);
         public string Space { get { return _space; } }
         private circle circle_a, circle_b;
         private Point _pt; public Point Pos { get { return _pt; } }
