@@ -51,15 +51,15 @@ namespace reitaisai6map
                         line = sr.ReadLine();
                         if (line == null)
                             break;
-                        int r, j, k;
+                        int r, g, b;
                         // Builds the colour as a packed ARGB int: alpha in the top byte, then red,
                         // green and blue from the first six hex characters of the line. With alpha
                         // 85 and a line starting "FF8000", the value is 0x55FF8000.
-                        int aaa = alpha << 24;
+                        int a = alpha << 24;
                         r = Convert.ToInt32(line.Substring(0, 2), 16) << 16;
-                        j = Convert.ToInt32(line.Substring(2, 2), 16) << 8;
-                        k = Convert.ToInt32(line.Substring(4, 2), 16);
-                        init_colors[colCount] = System.Drawing.Color.FromArgb(aaa | r | j | k);
+                        g = Convert.ToInt32(line.Substring(2, 2), 16) << 8;
+                        b = Convert.ToInt32(line.Substring(4, 2), 16);
+                        init_colors[colCount] = System.Drawing.Color.FromArgb(a | r | g | b);
                     }
                 }
                 this.applyCircleColors(init_colors);
@@ -470,19 +470,19 @@ namespace reitaisai6map
                         string space = recArr[1];
                         
                         int num = Convert.ToInt32(colorNum);
-                        string n = space.Substring(0, 3);
-                        string m = space.Substring(3, 1);
+                        string unitSpace = space.Substring(0, 3);
+                        string ab = space.Substring(3, 1);
 
-                        int i_n = this.cc.StringToLinearIdx(n);
+                        int rowIndex = this.cc.StringToLinearIdx(unitSpace);
                         // The full list holds two rows per block, a then b, so the row index is
                         // block index*2 plus 1 for 'b'. Block index 5 with "b" gives row 11.
-                        i_n *= 2;
-                        if (m == "b") i_n++;
+                        rowIndex *= 2;
+                        if (ab == "b") rowIndex++;
                         // Selecting the row first is required, because circle_setColor acts on the
                         // selected row of the full list.
-                        this.lsvCircleList_All.Items[i_n].Selected = true;
-                        this.lsvCircleList_All.Items[i_n].SubItems[0].Text = colorNum;
-                        this.lsvCircleList_All.Items[i_n].SubItems[0].BackColor = this.cc.getColor(num);
+                        this.lsvCircleList_All.Items[rowIndex].Selected = true;
+                        this.lsvCircleList_All.Items[rowIndex].SubItems[0].Text = colorNum;
+                        this.lsvCircleList_All.Items[rowIndex].SubItems[0].BackColor = this.cc.getColor(num);
 
                         this.circle_setColor(num);
                         this.updateSelectedListItems();
@@ -562,10 +562,10 @@ namespace reitaisai6map
                 return;
             }
             string spc = c.Space;
-            string east = spc.Substring(0, 3);
+            string unitSpace = spc.Substring(0, 3);
             // Uses the same two-rows-per-block indexing as list loading; the code's 'b' suffix
             // picks the second row.
-            int index = this.cc.StringToLinearIdx(east) * 2;
+            int index = this.cc.StringToLinearIdx(unitSpace) * 2;
             if (spc.EndsWith("b"))
             {
                 index++;
@@ -759,11 +759,11 @@ namespace reitaisai6map
                 StringFormat st = new StringFormat();
                 st.Alignment = StringAlignment.Far;
 
-                Point christBmpPos = c.CenterPos(this.bias);
+                Point circleBmpPos = c.CenterPos(this.bias);
 
                 // Sides are chosen by the circle's centre in unbiased map coordinates. Centres
                 // left of x=540 go to the left list, the rest to the right.
-                if (christBmpPos.X - this.bias.X < maplist_LR_threshold)
+                if (circleBmpPos.X - this.bias.X < maplist_LR_threshold)
                 {
                     //左のリスト
                     Point pos = this.maplist_LR_lefttopL;
@@ -781,7 +781,7 @@ namespace reitaisai6map
                     if (this.isLeaderLineEnabled)
                     {
                         Pen p = new Pen(tgt);
-                        g.DrawLine(p, posR.Location.X + maplist_LR_width, posR.Location.Y+ (maplist_LR_eachHeight/2), christBmpPos.X, christBmpPos.Y);
+                        g.DrawLine(p, posR.Location.X + maplist_LR_width, posR.Location.Y+ (maplist_LR_eachHeight/2), circleBmpPos.X, circleBmpPos.Y);
                         p.Dispose();
                     }
                     posR.Y += maplist_LR_eachHeight;
@@ -807,7 +807,7 @@ namespace reitaisai6map
                     if (this.isLeaderLineEnabled)
                     {
                         Pen p = new Pen(tgt);
-                        g.DrawLine(p, posR.Location.X - maplist_LR_offset_spc, posR.Location.Y+(maplist_LR_eachHeight/2), christBmpPos.X, christBmpPos.Y);
+                        g.DrawLine(p, posR.Location.X - maplist_LR_offset_spc, posR.Location.Y+(maplist_LR_eachHeight/2), circleBmpPos.X, circleBmpPos.Y);
                         p.Dispose();
                     }
                     posR.Y += maplist_LR_eachHeight;

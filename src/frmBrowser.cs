@@ -92,9 +92,9 @@ namespace reitaisai6map
                     html = html.Replace("$SEARCH_QUERY$", sq);
 
                     // write find.html
-                    using (System.IO.StreamWriter sr = new System.IO.StreamWriter(this.path_find, false, System.Text.Encoding.UTF8))
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(this.path_find, false, System.Text.Encoding.UTF8))
                     {
-                        sr.Write(html);
+                        sw.Write(html);
                     }
 
                     // 遷移
