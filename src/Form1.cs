@@ -42,7 +42,6 @@ namespace reitaisai6map
                         init_colors[num] = System.Drawing.Color.Gray;
                     }
 
-                    colCount= 0;
                     // Reads at most nine lines from colors.txt. If the file has fewer, the
                     // remaining slots keep the Gray set above, so a short file still yields nine
                     // colours for applyCircleColors.
@@ -191,10 +190,8 @@ namespace reitaisai6map
             // bias. At zoom 2 with bias 300, a click at X=800 gives 400-300=100.
             x = (int)(me.X / this.zoomRatio) - bias.X;
             y = (int)(me.Y / this.zoomRatio) - bias.Y;
-            MouseButtons whichButtonPressed;
-            whichButtonPressed = me.Button;
             // Only the left button selects. Right-button presses are used for drag scrolling.
-            if (whichButtonPressed != MouseButtons.Left)
+            if (me.Button != MouseButtons.Left)
             {
                 return;
             }
@@ -210,10 +207,9 @@ namespace reitaisai6map
             y = (int)(e.Y / this.zoomRatio) - bias.Y;
             if (isRightDrag)
             {
-                Point cordi = e.Location;
                 // Drag delta is measured against the previous mouse position, not the press point,
                 // because rightdrag_begin is updated on every move.
-                int difX = cordi.X - this.rightdrag_begin.X;
+                int difX = e.Location.X - this.rightdrag_begin.X;
                 int difY = e.Location.Y - this.rightdrag_begin.Y;
 
                 int scrollX = this.splitContainer1.Panel1.HorizontalScroll.Value + difX;
@@ -252,9 +248,7 @@ namespace reitaisai6map
 
         private void pbMain_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons whichButtonPressed;
-            whichButtonPressed = e.Button;
-            if (whichButtonPressed == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right)
             {
                 this.Cursor = Cursors.Hand;
                 this.isRightDrag = true;
@@ -546,9 +540,8 @@ namespace reitaisai6map
         #region 内部関数群
         private void zoombox_setup()
         {
-            string[] zoomStrings = null;
             zoomArray = new float[] { 0.5f, 0.75f, 1.0f, 1.5f, 2.0f, 2.5f, 3.0f, 4.0f};
-            zoomStrings = new string[] { "50%", "75%", "100%", "150%", "200%", "250%", "300%", "400%" };
+            string[] zoomStrings = new string[] { "50%", "75%", "100%", "150%", "200%", "250%", "300%", "400%" };
             this.tscbZoom.Items.Clear();
             this.tscbZoom.Items.AddRange(zoomStrings);
             // Index 2 is 100%. Setting it raises SelectedIndexChanged, which sizes the PictureBox.
@@ -654,7 +647,7 @@ namespace reitaisai6map
             {
                 return;
             }
-            Uri u = null;
+            Uri u;
             if(!Uri.TryCreate(uri, UriKind.Absolute, out u))
             {
                 return;

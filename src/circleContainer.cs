@@ -327,8 +327,6 @@ namespace reitaisai6map
             circle d;
             foreach (circleUnit cu in circle_list)
             {
-                c = null;
-                d = null;
                 // a
                 c = cu[true];
                 d = c.searchStr(query);

@@ -98,11 +98,9 @@ namespace reitaisai6map
                     }
 
                     // 遷移
-                    string navigated_url
-                        = String.Format("file:///{0}/{1}"
+                    url = String.Format("file:///{0}/{1}"
                             , Environment.CurrentDirectory.Replace(@"\", "/")
                             , this.path_find);
-                    url = navigated_url;
                 }
                 catch (Exception)
                 {
