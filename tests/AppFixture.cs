@@ -264,12 +264,12 @@ namespace reitaisai6map.Tests
         }
     }
 
-    /// <summary>Runs a class's tests in the order of their names.</summary>
-    public class ByNameOrderer : ITestCaseOrderer
+    /// <summary>Runs a class's tests in the order they are written in.</summary>
+    public class DeclarationOrderer : ITestCaseOrderer
     {
         public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
         {
-            return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+            return testCases.OrderBy(t => ((IReflectionMethodInfo)t.TestMethod.Method).MethodInfo.MetadataToken);
         }
     }
 }

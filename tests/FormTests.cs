@@ -14,10 +14,10 @@ using Xunit;
 namespace reitaisai6map.Tests
 {
     /// <summary>
-    /// One test a job, on the Form1 that Program started. They share that form, so each begins
+    /// One test per use of the program, on the Form1 that Program started. They share that form, so each begins
     /// with a new list; the critical-error test ends the program and so runs last.
     /// </summary>
-    [TestCaseOrderer("reitaisai6map.Tests.ByNameOrderer", "reitaisai6map.Tests")]
+    [TestCaseOrderer("reitaisai6map.Tests.DeclarationOrderer", "reitaisai6map.Tests")]
     public class FormTests : IClassFixture<AppFixture>
     {
         private readonly AppFixture fx;
@@ -42,7 +42,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job01_StartShowsMapFullListAndWindows()
+        public void StartShowsMapFullListAndWindows()
         {
             this.fx.Run(() =>
             {
@@ -63,7 +63,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job02_HoverShowsBoothInStatusBar()
+        public void HoverShowsBoothInStatusBar()
         {
             this.fx.Run(() =>
             {
@@ -81,7 +81,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job03_SelectFromMapAndMarkedList()
+        public void SelectFromMapAndMarkedList()
         {
             this.fx.Run(() =>
             {
@@ -107,7 +107,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job04_MarkWithEveryColourMenuItemAndDigitKeys()
+        public void MarkWithEveryColourMenuItemAndDigitKeys()
         {
             this.fx.Run(() =>
             {
@@ -133,7 +133,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job05_DrawMarkedListOntoMap()
+        public void DrawMarkedListOntoMap()
         {
             this.fx.Run(() =>
             {
@@ -171,7 +171,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job06_ZoomAndRightDragScroll()
+        public void ZoomAndRightDragScroll()
         {
             this.fx.Run(() =>
             {
@@ -197,7 +197,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job07_NewListClearsEveryMark()
+        public void NewListClearsEveryMark()
         {
             this.fx.Run(() =>
             {
@@ -214,7 +214,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job08_SaveOverwriteAndOpenList()
+        public void SaveOverwriteAndOpenList()
         {
             string path = this.Temp("saved.dat");
             this.fx.Run(() =>
@@ -262,7 +262,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job10_SaveMapImageAsPng()
+        public void SaveMapImageAsPng()
         {
             string path = this.Temp("map.png");
             this.fx.Run(() => this.fx.Get<SaveFileDialog>("sfd_mapout").FileName = path);
@@ -275,7 +275,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job11_EditColoursRecoloursListsMenuAndMap()
+        public void EditColoursRecoloursListsMenuAndMap()
         {
             Color picked = Color.FromArgb(0x20, 0xC0, 0x40);
             color_setup dialog = this.fx.Get<color_setup>("colorEdit");
@@ -306,7 +306,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job12_FindByNameAndPickResult()
+        public void FindByNameAndPickResult()
         {
             findForm find = this.fx.Get<findForm>("searchForm");
             TextBox query = AppFixture.Member<TextBox>(find, "txtQuery");
@@ -332,7 +332,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job13_MiniBrowserPageFilterAndHide()
+        public void MiniBrowserPageFilterAndHide()
         {
             frmBrowser browser = this.fx.Get<frmBrowser>("browserForm");
             string page = Path.Combine(Environment.CurrentDirectory, "find.html");
@@ -367,7 +367,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job14_CopyOpenAndSearchUri()
+        public void CopyOpenAndSearchUri()
         {
             string bin = Path.Combine(this.temp, "bin"), log = this.Temp("opened.txt");
             Directory.CreateDirectory(bin);
@@ -415,7 +415,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job15_AutosaveAfterThirtyTicks()
+        public void AutosaveAfterThirtyTicks()
         {
             string path = Path.Combine(Application.StartupPath, "autosave.dat");
             File.Delete(path);
@@ -437,7 +437,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job16_CloseWithUnsavedChanges()
+        public void CloseWithUnsavedChanges()
         {
             string last = Path.Combine(Environment.CurrentDirectory, "last.lst");
             File.Delete(last);
@@ -453,7 +453,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Job18_ForceReloadRebuildsBothLists()
+        public void ForceReloadRebuildsBothLists()
         {
             this.fx.Run(() =>
             {
@@ -466,7 +466,7 @@ namespace reitaisai6map.Tests
         }
 
         [Fact]
-        public void Last_Job17_CriticalErrorWritesListAndEnds()
+        public void CriticalErrorWritesListAndEnds()
         {
             string bad = this.Temp("broken.dat"), critical = Path.Combine(Environment.CurrentDirectory, "critical.lst");
             File.WriteAllText(bad, "3\tい05a\n#COLORS\tFF0000\t\n");

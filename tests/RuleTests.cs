@@ -7,7 +7,7 @@ using Xunit;
 
 namespace reitaisai6map.Tests
 {
-    /// <summary>The rules under the jobs: booth numbering, map lookup, loading, halves and colours.</summary>
+    /// <summary>The rules under the form: booth numbering, map lookup, loading, halves and colours.</summary>
     public class RuleTests
     {
         private static readonly Color[] Palette = Enumerable.Range(1, 9).Select(i => Color.FromArgb(85, i, 2 * i, 3 * i)).ToArray();
